@@ -1,0 +1,8 @@
+using UnityEngine;
+
+public class ButtonShowVideoAd : MonoBehaviour
+{
+    public void OnButtonClick()
+    {
+    }
+}
