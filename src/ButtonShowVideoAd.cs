@@ -4,5 +4,6 @@ public class ButtonShowVideoAd : MonoBehaviour
 {
     public void OnButtonClick()
     {
+        UnityAdController.GetInstance().RewardedVideo();
     }
 }
