@@ -9,10 +9,7 @@ using Xunit;
 // The game keeps its state in statics and PlayerPrefs, so tests run one at a time.
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
-/// <summary>
-/// Each test starts from a new player's state in a folder of its own, with the stand-ins at their
-/// defaults, and reads what the launches print.
-/// </summary>
+/// <summary>Each test starts as a new player, with the stand-ins at their defaults.</summary>
 public abstract class GameTest : IDisposable
 {
     private readonly StringWriter output = new StringWriter();
@@ -34,7 +31,7 @@ public abstract class GameTest : IDisposable
 
     protected int Count(string text) => Output.Split(text).Length - 1;
 
-    /// <summary>Closes the launch before, as a new run of the game would, then launches and taps.</summary>
+    /// <summary>Closes the launch before, as a new run would, then launches and taps.</summary>
     protected Launch Start(params string[] taps)
     {
         launch?.Quit();

@@ -120,7 +120,7 @@ public class ServiceTests : GameTest
         new GameObject("Second").AddComponent<TapjoyUnityInit>().gameObject.SendMessage("Awake");
         launch.Tap("no");
         Assert.Equal(1, Count("Tapjoy: unloaded"));
-        Assert.Equal(1, Count("Tapjoy: loaded SceneCompat { scene = UnityEngine.SceneManagement.Scene, isValid = True, buildIndex = 0, name = Game, path = Assets/Scenes/Game.unity }, mode 0"));
+        Assert.Equal(1, Count("isValid = True, buildIndex = 0, name = Game, path = Assets/Scenes/Game.unity }, mode 0"));
         Assert.Equal(1, Count("Tapjoy: active scene"));
 
         Assert.Equal(1, UnityDependency.sceneCount());

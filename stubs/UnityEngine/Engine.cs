@@ -16,9 +16,9 @@ namespace UnityEngine
         public string name;
     }
 
-    public class Sprite : Object { }
+    public class Sprite : Object;
 
-    public class AudioClip : Object { }
+    public class AudioClip : Object;
 
     public class AudioSource
     {
@@ -31,10 +31,7 @@ namespace UnityEngine
 
         public bool activeSelf { get; private set; } = true;
 
-        public GameObject(string name)
-        {
-            this.name = name;
-        }
+        public GameObject(string name) => this.name = name;
 
         public T AddComponent<T>() where T : MonoBehaviour, new()
         {
@@ -47,15 +44,12 @@ namespace UnityEngine
 
         public void SetActive(bool value) => activeSelf = value;
 
-        /// <summary>
-        /// Calls the method of that name on each component, private ones too, as the host calls
-        /// Awake, Start, Update and OnDestroy.
-        /// </summary>
+        /// <summary>As the host calls Awake, Start, Update and OnDestroy on each component.</summary>
         public void SendMessage(string methodName)
         {
             foreach (var component in components)
             {
-                component.GetType().GetMethod(methodName, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic)?.Invoke(component, null);
+                MonoBehaviour.Method(component, methodName)?.Invoke(component, null);
             }
         }
     }
@@ -64,14 +58,15 @@ namespace UnityEngine
     {
         public GameObject gameObject { get; internal set; }
 
-        /// <summary>
-        /// Runs the coroutine of that name straight through: its waits take no time here.
-        /// </summary>
+        /// <summary>Runs the coroutine straight through: its waits take no time here.</summary>
         public void StartCoroutine(string methodName)
         {
-            var routine = (IEnumerator)GetType().GetMethod(methodName, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).Invoke(this, null);
+            var routine = (IEnumerator)Method(this, methodName).Invoke(this, null);
             while (routine.MoveNext()) { }
         }
+
+        /// <summary>Finds a method by name as Unity does, private ones too.</summary>
+        internal static MethodInfo Method(object target, string name) => target.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
     }
 
     public class WaitForSeconds(float seconds);
@@ -83,9 +78,7 @@ namespace UnityEngine
 
     public static class Random
     {
-        private static readonly System.Random random = new System.Random();
-
-        public static int Range(int minInclusive, int maxExclusive) => random.Next(minInclusive, maxExclusive);
+        public static int Range(int minInclusive, int maxExclusive) => System.Random.Shared.Next(minInclusive, maxExclusive);
     }
 
     public enum KeyCode { Escape }

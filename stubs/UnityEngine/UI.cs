@@ -18,44 +18,30 @@ namespace UnityEngine.UI
 {
     public class Text
     {
-        private string shown;
-
-        public string text
-        {
-            get => shown;
-            set { shown = value; Debug.Log("Text: " + value); }
-        }
+        public string text { get; set { field = value; Debug.Log("Text: " + value); } }
     }
 
     public class Image
     {
-        private Sprite shown;
-
-        public Sprite sprite
-        {
-            get => shown;
-            set { shown = value; Debug.Log("Image: " + value.name); }
-        }
+        public Sprite sprite { get; set { field = value; Debug.Log("Image: " + value.name); } }
     }
 
     public class Toggle
     {
-        private bool on = true;
-
         public Events.UnityEvent<bool> onValueChanged = new Events.UnityEvent<bool>();
 
         /// <summary>Raises onValueChanged only when the value changes, as Unity's toggle does.</summary>
         public bool isOn
         {
-            get => on;
+            get;
             set
             {
-                if (on != value)
+                if (field != value)
                 {
-                    on = value;
+                    field = value;
                     onValueChanged.Invoke(value);
                 }
             }
-        }
+        } = true;
     }
 }
