@@ -3,11 +3,9 @@
 using System.Collections.Generic;
 using System.Linq;
 
-#pragma warning disable CS9113
-
 namespace UnityEngine
 {
-    public class AndroidJavaObject(string className, params object[] args)
+    public class AndroidJavaObject(string className)
     {
         protected readonly string className = className;
         private readonly Dictionary<string, object> values = new Dictionary<string, object>();

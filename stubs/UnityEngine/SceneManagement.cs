@@ -25,7 +25,7 @@ namespace UnityEngine.SceneManagement
 
     public static class SceneManager
     {
-        public static string[] scenesInBuild = { "Assets/Scenes/Game.unity" };
+        internal static readonly string[] scenesInBuild = { "Assets/Scenes/Game.unity" };
 
         private static readonly List<Scene> loaded = new List<Scene> { new Scene(0) };
 
