@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.UI;
 
@@ -34,7 +33,7 @@ public class SettingsDialog : Dialog
             // Cancelling first keeps only one pending reminder, due 24 hours from now.
             UTNotifications.Manager.Instance.CancelAllNotifications();
 
-            UTNotifications.Manager.Instance.ScheduleNotification(DateTime.Now.AddHours(24), "Feed the Cat", "Mr Kitty is hungry please come back and feed him.", 2, (IDictionary<string, string>)null, "reminder", -1);
+            UTNotifications.Manager.Instance.ScheduleNotification(DateTime.Now.AddHours(24), "Feed the Cat", "Mr Kitty is hungry please come back and feed him.", 2, null, "reminder", -1);
         }
         else
         {
